@@ -1,0 +1,95 @@
+using System;
+using System.Xml.Linq;
+
+using DSLStubGenerator.Validator;
+
+
+namespace DSLStubGenerator.Parser
+{
+    /// <summary>
+    /// Parses an XSD held as an XElement. It implements IValidator directly, not IFValidator, so it
+    /// has no Validator property.
+    /// </summary>
+    public class XSDParser: IFParser, IValidator
+    {
+        private XElement RefrenceObject;
+
+        private XSDParser() { }
+
+        /// <summary>
+        /// Accepts only an XElement and then checks it with an XMLValidator, because XSD is
+        /// validated as XML here. A null argument casts and is stored.
+        /// </summary>
+        public void LoadRefrence(object RefrenceObject)
+        {
+            try
+            {
+                this.RefrenceObject = (XElement)RefrenceObject;
+            }
+            catch (InvalidCastException e)
+            { throw new NotImplementedException("Invalid RefrenceObject, this class only excepts an System.Xml.Linq.XElement as a refrence object.", e); }
+            catch (Exception e)
+            { throw new NotImplementedException("Bad System.Xml.Linq.XElement", e); }
+            ValidateRefrence(new XMLValidator());
+        }
+
+        public Object Parse()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Casts the constraint to IValidator and then requires an XMLValidator. It still throws
+        /// NotImplementedException after that check.
+        /// </summary>
+        private bool ValidateRefrence(Object RefrenceConstraint)
+        // Validate the RefrenceObject, according to {RefrenceConstraint}.
+        {
+            SetValidator((IValidator)RefrenceConstraint);
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Returns true only if loading and the validator check both finish. InvalidCastException
+        /// is rethrown, and anything else is wrapped as NotImplementedException.
+        /// </summary>
+        public bool ValidateRefrence(object RefrenceObject, object RefrenceConstraint)
+        // Validate the refrence object against the refrence constraint.
+        {
+            bool Result = false;
+            try
+            {
+                LoadRefrence(RefrenceObject);
+                SetValidator((IValidator)RefrenceConstraint);
+                Result = true;
+            }
+            catch (InvalidCastException e)
+            { throw e; }
+            catch (Exception e)
+            { throw new NotImplementedException("Bad RefrenceConstraint.", e); }
+
+            return Result;
+        }
+
+
+        /// <summary>
+        /// The cast result is discarded, so this only enforces the XMLValidator type.
+        /// </summary>
+        private void SetValidator(IValidator Validator)
+        {
+            try
+            {
+                XMLValidator ValidatorVar = (XMLValidator)Validator;
+            }
+            catch (InvalidCastException e)
+            { throw new NotImplementedException("Invalid Validator, this class only excepts a DSLStubGenerator.Validator.XMLValidator.", e); }
+            catch (Exception e)
+            { throw new NotImplementedException("Bad Validator", e); }
+        }
+
+        bool IFParser.ValidateRefrence(object RefrenceConstraint)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WPFTestApp
+{
+    public partial class App : Application
+    {
+    }
+}
