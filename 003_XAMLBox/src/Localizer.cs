@@ -66,6 +66,7 @@ namespace XAMLBox
                 Exception ex;
                 try
                 {
+                    Thread.BeginCriticalRegion();
                     // Interfaces and Object have a null BaseType; null is stored once, then
                     // FullName throws and the outer catch counts the type as bad.
                     tBase = tInst.BaseType;
@@ -96,7 +97,6 @@ namespace XAMLBox
                     if (tInst.IsAbstract)
                         abstractCount++;
 
-                    Thread.BeginCriticalRegion();
                     // Types without a public parameterless constructor, or abstract ones, throw
                     // here and are counted as bad instances by the outer catch.
                     o = assem.CreateInstance(tInst.FullName.ToString());
@@ -110,9 +110,17 @@ namespace XAMLBox
                         // A new instance is created so the second cast tests a fresh object of the
                         // same type.
                         o = assem.CreateInstance(tInst.FullName.ToString());
-                        o = (System.Windows.FrameworkContentElement)o;
-                        castAbleFceCount++;
-                        castAbleObjects++;
+                        try
+                        {
+                            o = (System.Windows.FrameworkContentElement)o;
+                            castAbleFceCount++;
+                            castAbleObjects++;
+                        }
+                        catch (InvalidCastException)
+                        {
+                            // A FrameworkElement is no FrameworkContentElement; it is counted
+                            // above and not as missed.
+                        }
                     }
                     catch (Exception ex1)
                     {
@@ -149,10 +157,10 @@ namespace XAMLBox
                     ex.Data.Add("Do nothing.", ex);
                     qualifiedClassCount++;
                     badObject++;
+                    Thread.EndCriticalRegion();
                 }
             }
 
-            Thread.EndCriticalRegion();
             // Print out report.
             Console.Out.WriteLine("Total Qualified Types: " + allQualified);
             Console.Out.WriteLine("Total Qualified Classes: " + qualifiedClassCount);
