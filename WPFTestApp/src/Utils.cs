@@ -7,8 +7,8 @@ using System.Windows.Media.Imaging;
 public class Utils {
     public static void saveAsImage(FrameworkElement oTarget, string sFileName) {
         // 96 DPI makes one pixel equal one device-independent unit.
-        Double dpiX = 0x60;
-        Double dpiY = 0x60;
+        Double dpiX = 96;
+        Double dpiY = 96;
 
         // Truncation drops fractional sizes; zero here makes the bitmap constructor throw.
         int i_height = (int) (oTarget.ActualHeight);
