@@ -1,6 +1,6 @@
 using WinMedia = System.Windows.Media;
 using WinShapes = System.Windows.Shapes;
-using WCF = System.Windows.Controls;
+using WinControls = System.Windows.Controls;
 
 namespace XAMLBox.Common.Shapes
 {
