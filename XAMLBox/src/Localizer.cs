@@ -53,7 +53,7 @@ namespace XAMLBox
             double feAnsestor = 0;
             double fceAnsestor = 0;
             // Count abstract and sealed Types
-            double sealedCOunt = 0;
+            double sealedCount = 0;
             double abstractCount = 0;
             double castAbleFeCount = 0;
             double castAbleFceCount = 0;
@@ -92,7 +92,7 @@ namespace XAMLBox
                         fceAnsestor++;
 
                     if (tInst.IsSealed)
-                        sealedCOunt++;
+                        sealedCount++;
 
                     if (tInst.IsAbstract)
                         abstractCount++;
@@ -174,7 +174,7 @@ namespace XAMLBox
             Console.Out.WriteLine("Total Direct Decendants of FrameworkContentElement: " + FceDirectDecendants);
             Console.Out.WriteLine("Total Ansestors of FrameworkElement: " + feAnsestor);
             Console.Out.WriteLine("Total Ansestors of FrameworkContentElement: " + fceAnsestor);
-            Console.Out.WriteLine("Total Sealed Classes: " + sealedCOunt);
+            Console.Out.WriteLine("Total Sealed Classes: " + sealedCount);
             Console.Out.WriteLine("Total Abstract Classes: " + abstractCount);
             // Ratios print as percentages: 30 missed of 1200 types prints 2.5. A zero divisor
             // gives NaN or Infinity, not an exception.
